@@ -30,7 +30,6 @@ using Pen = System.Drawing.Pen;
 using System.Timers;
 
 using System.Net.Sockets;
-using HidSharpExample;
 
 namespace DalvoTec
 {
@@ -59,16 +58,6 @@ namespace DalvoTec
         string edtUpdateURL2 = "http://updates-mirror.example/update/edflashPro.xml";
         float battVoltage = 3.7f;
         mouseEmu mousy = new mouseEmu();
-
-        [DllImportAttribute("gdi32.dll", CallingConvention = CallingConvention.StdCall)]
-        private static extern IntPtr CreateRoundRectRgn(
-           int nLeftRect,     // x-coordinate of upper-left corner
-           int nTopRect,      // y-coordinate of upper-left corner
-           int nRightRect,    // x-coordinate of lower-right corner
-           int nBottomRect,   // y-coordinate of lower-right corner
-           int nWidthEllipse, // width of ellipse
-           int nHeightEllipse // height of ellipse
-        );
 
         float pitch = 90.0f; // used for gimbal lock calc
 
@@ -109,9 +98,6 @@ namespace DalvoTec
 
         int[] rfHist = new int[20];
 
-        DoubleBufferedPanel buffPanel1;
-        DoubleBufferedPanel buffPanel2;
-
         // HISTORY AND DEBUG STUFF
         private Vector3D[] magPoints = new Vector3D[2000];
         private Vector3D[] magPointsCal = new Vector3D[2000];
@@ -141,8 +127,6 @@ namespace DalvoTec
 
        
         TextBox[] rfTextBoxes = new TextBox[27];
-
-        const uint WM_SETREDRAW = 0x000B;
 
         private bool duringStartup = true;
 
@@ -818,7 +802,7 @@ namespace DalvoTec
             // Add a keyboard hook to toggle debug terminal
             globalhotkey.initHook();
 
-            cbEDTrackerTXMode.SelectedIndex = 1;
+            cbObraDorTXMode.SelectedIndex = 1;
             cbDongleTXMode.SelectedIndex = 1;
 
 

@@ -28,7 +28,7 @@ namespace DalvoTec
                 // runs on this pass.
                 this.BeginInvoke(new MethodInvoker(Close));
             }
-            if (myState == myStateType.NO_EDTRACKER)
+            if (myState == myStateType.DISCONNECTED)
             {
                 // Losing the device part-way through the wizard restarts the whole application,
                 // since its state is not resumed. The cast treats any value other than the first

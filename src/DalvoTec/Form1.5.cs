@@ -451,7 +451,7 @@ namespace DalvoTec
             fCalBias.Text = "Calculating Gyro Bias. Keep EDTracker Stationary.";
             fCalBias.StartPosition = FormStartPosition.CenterParent;
             logMessage("Sending Command AUTO BIAS");
-            if (wizState != wizardState.COMPLETE && wizState != wizardState.START && majVersion >= 2 || cbForceAccelBias.Checked)
+            if (wizState != wizardState.COMPLETE && wizState != wizardState.INIT && majVersion >= 2 || cbForceAccelBias.Checked)
                 dongle.setCommandReport(9, 0);
             else
                 dongle.setCommandReport(2, 0);

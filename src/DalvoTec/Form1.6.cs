@@ -425,9 +425,9 @@ namespace DalvoTec
             }
         }
 
-        private void cbTXOnEDTracker_CheckedChanged(object sender, EventArgs e)
+        private void cbTXOnObraDor_CheckedChanged(object sender, EventArgs e)
         {
-            if ( cbTXOnEDTracker.Checked)
+            if ( cbTXOnObraDor.Checked)
             {
                 // The channel byte is (index + 1) * 3, so index 0 sends 3 and index 4 sends 15;
                 // above index 84 the byte cast wraps, with 85 giving 2.
@@ -468,10 +468,10 @@ namespace DalvoTec
 
         private void button1_Click_2(object sender, EventArgs e)
         {
-            logMessage("Sending Command TXState -> " + cbEDTrackerTXMode.SelectedIndex);
+            logMessage("Sending Command TXState -> " + cbObraDorTXMode.SelectedIndex);
             // Index 0 sends the same byte as TX Off; with no selection the index of -1 casts to
             // 255.
-            dongle.setCommandReport(17, (byte)cbEDTrackerTXMode.SelectedIndex);
+            dongle.setCommandReport(17, (byte)cbObraDorTXMode.SelectedIndex);
         }
 
         private void btApplyDongleTXMode_Click(object sender, EventArgs e)

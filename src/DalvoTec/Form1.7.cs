@@ -1,5 +1,3 @@
-using EDTracker;
-using HelixToolkit.Wpf;
 using HidSharp;
 using SharpDX.DirectInput;
 using System.Drawing.Drawing2D;

@@ -79,10 +79,8 @@ namespace DalvoTec
         
         Rectangle lastFace = new Rectangle();
 
-        enum wizardState { wsOrientation, wsSoftened, wsRelative, wsMP, wsDone };
-        enum batteryState { unknown, charging, draining, low };
-        wizardState wizState = wizardState.wsOrientation;
-        batteryState battState = batteryState.unknown;
+        wizardState wizState = wizardState.INIT;
+        batteryState battState = batteryState.UNKNOWN;
         int battIcon = 0;
         int skip = 0;
         frmBiasCalc fDoingSomething = null;
@@ -181,9 +179,9 @@ namespace DalvoTec
         double maxMagZ;
         /// <summary>
         /// Static, so every Form1 instance shares this state, and it keeps its value if the form is
-        /// closed and created again. It starts at trackerSearching.
+        /// closed and created again. It starts at DISCONNECTED.
         /// </summary>
-        static myStateType myState = myStateType.trackerSearching;
+        static myStateType myState = myStateType.DISCONNECTED;
         Boolean closePending = false;
         Boolean joyThreadRunning = false;
         Boolean joystickAquired = false;

@@ -70,6 +70,12 @@ namespace RaldeLor
             _px = _py = _pz = 0;
         }
 
+        public UDPClient(string host, int port)
+        {
+            ftni_connection = new UdpClient();
+            ftni_connection.Connect(host, port);
+        }
+
         public void close()
         {
             ftni_connection.Close();

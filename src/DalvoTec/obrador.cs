@@ -1,0 +1,7 @@
+namespace DalvoTec
+{
+    // placeholder, replaced by the WPF view
+    public class obrador : System.Windows.Controls.UserControl
+    {
+    }
+}

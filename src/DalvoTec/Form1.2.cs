@@ -20,6 +20,7 @@ using System.Threading;
 using Microsoft.Win32;
 using System.Xml.Serialization;
 using DirectInputTest;
+using edhelpers;
 
 using Quaternion = System.Windows.Media.Media3D.Quaternion;
 using Vector3D = System.Windows.Media.Media3D.Vector3D;
@@ -514,6 +515,7 @@ namespace DalvoTec
                     }
                 }
             
+                settingsKey = key;
                 SDEV1 = float.Parse(key.GetValue("SDEV1").ToString());
                 SDEV2 = float.Parse(key.GetValue("SDEV2").ToString());
 
@@ -743,6 +745,11 @@ namespace DalvoTec
 
             tRate.Start();
 
+            vLogTimer = new System.Windows.Forms.Timer();
+            vLogTimer.Tick += new EventHandler(logVoltTick);
+            vLogTimer.Interval = 10000;
+            vLogTimer.Start();
+
             // Wizard
             btWizPrevious.Enabled = false;
             btWizPrevious.Visible = false;
@@ -954,7 +961,7 @@ namespace DalvoTec
                 client2.DownloadStringCompleted += new DownloadStringCompletedEventHandler(DownloadStringCompleted2);
                 try
                 {
-                    client2.DownloadStringAsync(new Uri(edtUpdateURL2));
+                    client2.DownloadStringAsync(new Uri(edtUpdateURL2), edtUpdateURL2);
                 }
                 catch (Exception)
                 {

@@ -10,6 +10,7 @@ using RaldeLor;
 using RaldeLor.Properties;
 using System.Linq;
 using AxWMPLib;
+using DirectInputTest;
 
 namespace DalvoTec
 {

@@ -78,6 +78,7 @@ namespace DalvoTec
 						}
 						tbManu.Text = dongle.Manufacturer;
 						tbProdName.Text = dongle.ProductName;
+						tbPID.Text = dongle.ProductID;
                         gbConfig.Enabled = true;
 						gbMagCalib.Enabled = true;
 						groupBoxA5.Enabled = true;
@@ -486,12 +487,13 @@ namespace DalvoTec
 								screwsUp = true;
 								try
 								{
-									// Removes the higher index first so that index 4 still names
-									// the same item. Once the list has fewer than six items,
-									// RemoveAt(5) throws and the catch absorbs it, so repeating
+									// Entry 0 is the prompt, so the two side mounts are 5 and 6.
+									// Removes the higher index first so that index 5 still names
+									// the same item. Once the list has fewer than seven items,
+									// RemoveAt(6) throws and the catch absorbs it, so repeating
 									// this on later ticks changes nothing.
+									cbWizOrientation.Items.RemoveAt(6);
 									cbWizOrientation.Items.RemoveAt(5);
-									cbWizOrientation.Items.RemoveAt(4);
 								}
 							catch (Exception ex)
 							{

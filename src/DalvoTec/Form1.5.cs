@@ -722,17 +722,17 @@ namespace DalvoTec
 
         private void tbRollScaling_TextChanged(object sender, EventArgs e)
         {
-            udYawScale.Text = udYawScale.Value.ToString("0.00");
+            udRollScale.Text = udRollScale.Value.ToString("0.00");
             if (expScaleMode)
             {
-                float.TryParse(udYawScale.Text, out yawScaleExp);
-                sliderYaw.Value = minmax((int)(yawScaleExp * 2), sliderYaw);
+                float.TryParse(udRollScale.Text, out rollScaleExp);
+                sliderRoll.Value = minmax((int)(rollScaleExp * 2), sliderRoll);
 
             }
             else
             {
-                float.TryParse(udYawScale.Text, out yawScale);
-                sliderYaw.Value = minmax((int)(yawScale * 4), sliderYaw);
+                float.TryParse(udRollScale.Text, out rollScale);
+                sliderRoll.Value = minmax((int)(rollScale * 4), sliderRoll);
             }
             enableSave(true);
 

@@ -22,19 +22,30 @@ namespace DalvoTec
         /// </summary>
         void setToggleHotKey()
         {
-            if (cbToggleTracking.Checked)
+            setHotKey(cbToggleTracking, tbToggleDevice, ref useToggleKey, ref useToggleJoy, ref hkToggleDeviceName,
+                ref hotToggleJoyGUID, ref hotToggleJoyBut, ref hotToggleKey, ref hotToggleMod);
+        }
+
+        /// <summary>
+        /// Sets up or clears the hotkey of one check box (recenter or toggle) in the fields it is
+        /// handed.
+        /// </summary>
+        void setHotKey(CheckBox cbHotKeyEnabled, TextBox tbDevice, ref int useHotKey, ref int useHotJoy, ref string deviceName,
+            ref Guid hotJoyGuid, ref int hotJoyButton, ref int hotKeyCode, ref int hotKeyMod)
+        {
+            if (cbHotKeyEnabled.Checked)
             {
                 if (AppInitComplete)
                 {
                     InputChooser ic = new InputChooser();
                     ic.StartPosition = FormStartPosition.CenterParent;
                     ic.ShowDialog();
-                    useToggleKey = ic.useHotKey ? 1 : 0;
-                    useToggleJoy = ic.useHotJoy ? 1 : 0;
-                    hkToggleDeviceName = ic.deviceName;
-                    hotToggleJoyGUID = ic.hotJoyGuid;
-                    hotToggleJoyBut = (int)ic.jOffset;
-                    hotToggleKey = (int)ic.keyPressed;
+                    useHotKey = ic.useHotKey ? 1 : 0;
+                    useHotJoy = ic.useHotJoy ? 1 : 0;
+                    deviceName = ic.deviceName;
+                    hotJoyGuid = ic.hotJoyGuid;
+                    hotJoyButton = (int)ic.jOffset;
+                    hotKeyCode = (int)ic.keyPressed;
                     Keys modk = Keys.None;
                     // Only a single Control, Shift or Alt modifier is kept. Any other value,
                     // including combined modifiers, is stored as no modifier.
@@ -50,36 +61,36 @@ namespace DalvoTec
                             modk = Keys.Alt;
                             break;
                     }
-                    hotToggleMod = (int)modk;
+                    hotKeyMod = (int)modk;
                 }
-                if (useToggleKey == 1)
+                if (useHotKey == 1)
                 {
-                    Keys modk = (Keys)hotToggleMod;
-                    Keys key = (Keys)hotToggleKey;
+                    Keys modk = (Keys)hotKeyMod;
+                    Keys key = (Keys)hotKeyCode;
                     string hotname = "";
-                    if (hotToggleMod != 0)
+                    if (hotKeyMod != 0)
                         hotname = "<" + modk.ToString() + ">" + key.ToString();
                     else
                         hotname = " " + key.ToString();
-                    tbToggleDevice.Text = "Keyboard " + hotname;
+                    tbDevice.Text = "Keyboard " + hotname;
                     try
                     {
                         globalhotkey.addKey(key | modk);
                     }
                     catch (System.Exception ex)
                     {
-                        // If registration fails, the toggle state is reset so the checkbox, the
+                        // If registration fails, the hotkey state is reset so the checkbox, the
                         // flags and the text box agree.
-                        MessageBox.Show(ex.Message, "globalhotkey addKey 2");
-                        cbToggleTracking.Checked = false;
-                        useToggleKey = 0;
-                        useToggleJoy = 0;
-                        tbToggleDevice.Text = "";
+                        MessageBox.Show(ex.Message, "globalhotkey addKey");
+                        cbHotKeyEnabled.Checked = false;
+                        useHotKey = 0;
+                        useHotJoy = 0;
+                        tbDevice.Text = "";
                     }
                 }
-                else if (useToggleJoy == 1)
+                else if (useHotJoy == 1)
                 {
-                    string name = ((SharpDX.DirectInput.JoystickOffset)hotToggleJoyBut).ToString();
+                    string name = ((SharpDX.DirectInput.JoystickOffset)hotJoyButton).ToString();
                     try
                     {
                         // Names of DirectInput button offsets start with "Buttons" followed by a
@@ -94,14 +105,14 @@ namespace DalvoTec
                     {
                         name = ex.Message;
                     }
-                    tbToggleDevice.Text = hkToggleDeviceName + " " + name;
+                    tbDevice.Text = deviceName + " " + name;
                 }
                 else
                 {
-                    // Neither a keyboard key nor a joystick button was chosen, so the toggle is
+                    // Neither a keyboard key nor a joystick button was chosen, so the hotkey is
                     // switched back off.
                     MessageBox.Show("Assign Hotkey Cancelled.", "Assign HotKey", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    cbToggleTracking.Checked = false;
+                    cbHotKeyEnabled.Checked = false;
                     return;
                 }
             }
@@ -109,15 +120,15 @@ namespace DalvoTec
             {
                 // Only a keyboard hotkey was registered with globalhotkey, so only that needs
                 // removing.
-                if (useToggleKey == 1)
+                if (useHotKey == 1)
                 {
-                    Keys modk = (Keys)hotToggleMod;
-                    Keys key = (Keys)hotToggleKey;
+                    Keys modk = (Keys)hotKeyMod;
+                    Keys key = (Keys)hotKeyCode;
                     globalhotkey.removeKey(key | modk);
                 }
-                tbToggleDevice.Text = "";
-                useToggleKey = 0;
-                useToggleJoy = 0;
+                tbDevice.Text = "";
+                useHotKey = 0;
+                useHotJoy = 0;
             }
         }
         protected override void WndProc(ref Message m)

@@ -20,5 +20,11 @@ namespace DalvoTec
             labelCopyright.Text = assembly.GetCustomAttribute<AssemblyCopyrightAttribute>()?.Copyright ?? "";
             textBoxDescription.Text = assembly.GetCustomAttribute<AssemblyDescriptionAttribute>()?.Description ?? "";
         }
+
+        // The box is shown modeless, where a DialogResult alone does not close it.
+        private void okButton_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
     }
 }

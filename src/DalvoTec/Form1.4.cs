@@ -426,7 +426,7 @@ namespace DalvoTec
 							// doSaveMagCal resets magSamplesHWM and magSamples to 0, so these
 							// steps run only once per calibration.
 							doSaveMagCal();
-                            setImageByOrietation(cbWizOrientation.SelectedIndex);
+                            setImageByOrietation(cbWizOrientation.SelectedIndex - 1);
 							tbWizard.Text = @"Please place the headset on your head, look forwards and then Press NEXT.";
 
 							pbCount2.Enabled = false;
@@ -612,6 +612,7 @@ namespace DalvoTec
                                     rawMagCalibMatrix[2, 0] = dongle.magReport.magRawMatrix[6] / 16384D;
                                     rawMagCalibMatrix[2, 1] = dongle.magReport.magRawMatrix[7] / 16384D;
                                     rawMagCalibMatrix[2, 2] = dongle.magReport.magRawMatrix[8] / 16384D;
+                                    magDataValid = true;
                                     if (calComplete)
                                     {
                                         // A first element of exactly 1 or 0 is treated as an

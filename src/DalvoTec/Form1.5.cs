@@ -564,9 +564,9 @@ namespace DalvoTec
                 udPitchScale.Text = pitchScaleExp.ToString("0.00");
                 udRollScale.Text = rollScaleExp.ToString("0.00");
 
-                sliderYaw.Value = minmax((int)(yawScaleExp) * 2, sliderYaw);
-                sliderPitch.Value = minmax((int)(pitchScaleExp) * 2, sliderPitch);
-                sliderRoll.Value = minmax((int)(rollScaleExp) * 2, sliderRoll);
+                sliderYaw.Value = minmax((int)(yawScaleExp * 2), sliderYaw);
+                sliderPitch.Value = minmax((int)(pitchScaleExp * 2), sliderPitch);
+                sliderRoll.Value = minmax((int)(rollScaleExp * 2), sliderRoll);
 
                 udPitchScale.Maximum = 50;
                 udPitchScale.Minimum = 2;
@@ -819,6 +819,7 @@ namespace DalvoTec
             WebClient client = new WebClient();
 
             client.Proxy = null;
+            wait w = new wait();
             try
             {
                 String file = hexfiles[cbSketches.SelectedIndex];
@@ -826,7 +827,6 @@ namespace DalvoTec
 
                 String binString = Intel.IntelHexUtils.extractHexData(result);
 
-                wait w = new wait();
                 FlashNative fn = new FlashNative();
 
                 if (dongle.ProductID.Equals(PRO1ID) || dongle.ProductID.Equals(PRO2ID))
@@ -889,8 +889,8 @@ namespace DalvoTec
             }
             catch (Exception e1)
             {
+                w.Close();
                 MessageBox.Show("Unable to download sketch.\n" + e1.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
             }
 
             dTimer.Start();

@@ -79,5 +79,16 @@ namespace DalvoTec.Tests
             Assert.False(chooser.useHotKey);
             Assert.False(chooser.useHotJoy);
         }
+
+        [Fact]
+        public void aboutBoxShownModelessClosesWithOK()
+        {
+            AboutBox1 box = new AboutBox1();
+            box.Show();
+            box.AcceptButton.PerformClick();
+
+            Assert.False(box.Visible);
+            box.Dispose();
+        }
     }
 }

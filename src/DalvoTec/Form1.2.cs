@@ -55,8 +55,8 @@ namespace DalvoTec
 
         private int fps = 10;
 
-        string edtUpdateURL = "http://updates.example/update/edflashPro.xml";
-        string edtUpdateURL2 = "http://updates-mirror.example/update/edflashPro.xml";
+        string edtUpdateURL = "https://updates.example/update/edflashPro.xml";
+        string edtUpdateURL2 = "https://updates-mirror.example/update/edflashPro.xml";
         float battVoltage = 3.7f;
         mouseEmu mousy = new mouseEmu();
 
@@ -349,7 +349,7 @@ namespace DalvoTec
 
                     key.SetValue("STARTMIN", 0);
 
-                    key.SetValue("CALVID", 0);
+                    key.SetValue("CALVID", "NO");
 
                     key.SetValue("LASTPROFILE", "Default");
 
@@ -609,7 +609,7 @@ namespace DalvoTec
                 // Incase user has deleted opentrack or never selected the exe
                 // The UI will show opentrack settings as false but qorker will still load
                 // This will alert the user that opentrack will not launch
-                if (opentrackPath.Length == 0) 
+                if (!File.Exists(opentrackPath)) 
                 {
                     opentrackAutoRun = 0;
                 }
@@ -678,6 +678,7 @@ namespace DalvoTec
                     cbStartMin.Checked = true;
                 }
 
+                key.Close();
                 rkCurrentUser.Close();
             }
             catch (Exception)

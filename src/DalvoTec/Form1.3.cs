@@ -274,8 +274,8 @@ namespace DalvoTec
             double mean = ws.Average();
             double sum = 0.0;
             foreach (float d in ws)
-                sum += d * d;
-            return (float)Math.Sqrt(sum / (ws.Count - 1) - mean * mean);
+                sum += (d - mean) * (d - mean);
+            return (float)Math.Sqrt(sum / (ws.Count - 1));
         }
         void RateTick(object sender, EventArgs e)
         {

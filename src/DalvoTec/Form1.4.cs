@@ -360,15 +360,16 @@ namespace DalvoTec
 					{
 						ms1 = magSamples -1;
 						if(ms1<0)
-							ms1=1999;
+							ms1=1998;
 
 					v0 = new Vector3D(magPoints[magSamples].X , magPoints[magSamples].Y , magPoints[magSamples].Z);
 
-					//Length is radius
+					//Length is radius; radius sums the lengths of radiusSamples ticks
 						radius+= v0.Length;
+						radiusSamples++;
                         
 						//reject spikes and distortions
-						if(v0.Length<2*(radius/(magSamples+1)))
+						if(v0.Length<2*(radius/radiusSamples))
 						{
 
 							v1 = new Vector3D(magPoints[ms1].X,magPoints[ms1].Y,magPoints[ms1].Z);

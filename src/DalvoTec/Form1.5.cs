@@ -81,10 +81,14 @@ namespace DalvoTec
             angleOfRotation = Vector3D.AngleBetween(new Vector3D(0, 0, 1), bestNorm);
 
             magCloud2.matrixFromAxisAngle(axisOfRotation, angleOfRotation);
+            // The same rotation levels the points: the fitted plane's normal turns onto Z.
+            Matrix3D tilt = Matrix3D.Identity;
+            tilt.Rotate(new Quaternion(axisOfRotation, angleOfRotation));
 
             for (int i = 0; i < magSamplesHWM; i++)
             {
-                Vector<double> x1 = Vector<double>.Build.DenseOfArray(new double[] { magPoints[i].X, magPoints[i].Y, magPoints[i].Z });
+                Vector3D levelled = tilt.Transform(magPoints[i]);
+                Vector<double> x1 = Vector<double>.Build.DenseOfArray(new double[] { levelled.X, levelled.Y, levelled.Z });
                 if (x1[0] > maxVal) maxVal = x1[0];
                 if (x1[0] < minVal) minVal = x1[0];
                 if (x1[1] > maxMag) maxMag = x1[1];
@@ -128,7 +132,8 @@ namespace DalvoTec
                 if (len2d < minThresh) minThresh = len2d;
             }
 
-            longAxisAngle = Math.Atan2(yThresh, xThresh);
+            // Turning by this angle lays the long axis on Y, which the circle correction scales.
+            longAxisAngle = PI / 2 - Math.Atan2(yThresh, xThresh);
 
             // Now rotate by longAxisAngle
             for (int i = 0; i < magSamplesHWM; i++)
@@ -355,6 +360,7 @@ namespace DalvoTec
             pbCount2.Value = 0;
             pbCount2.Enabled = true;
             radius = 0;
+            radiusSamples = 0;
             counting = true;
             minMagX = minMagY = minMagZ = 99999;
             maxMagX = maxMagY = maxMagZ = -99999;

@@ -127,9 +127,10 @@ namespace DalvoTec
         private void btScanRF_Click(object sender, EventArgs e)
         {
 
-            if (dongle.channelScanReport.Equals(null))
+            if (myState == myStateType.DISCONNECTED)
             {
                 MessageBox.Show("EDTracker fongle not connected. Cannot scan channels.", "Unable to Scan Channels", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
 
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
@@ -216,7 +217,10 @@ namespace DalvoTec
                 notifyNewFirmware = true;
                 client.DownloadStringAsync(new Uri(edtUpdateURL));
             }
-            catch (Exception err) { }
+            catch (Exception err)
+            {
+                MessageBox.Show("Unable to check for updates. " + err.Message, "Check for Updates", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
 
 
@@ -499,9 +503,10 @@ namespace DalvoTec
 
         private void pbRFScan_Click(object sender, EventArgs e)
         {
-            if (dongle.channelScanReport.Equals(null))
+            if (myState == myStateType.DISCONNECTED)
             {
                 MessageBox.Show("EDTracker fongle not connected. Cannot scan channels.", "Unable to Scan Channels", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
 
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
@@ -636,9 +641,10 @@ namespace DalvoTec
             }
             catch(Exception err)
             {
-                // Open and close failures reach only the console, so the checkbox state may not
-                // match the file.
-                Console.WriteLine("Unable to open/close debug log file. " + err.Message);
+                // A failure goes to the log and turns logging off, so the timer never writes to a
+                // missing or closed file.
+                logMessage("Unable to open/close debug log file. " + err.Message);
+                cbDBX.Checked = false;
             }
         }
 
@@ -663,7 +669,8 @@ namespace DalvoTec
             }
             catch (Exception e)
             {
-                MessageBox.Show("Could not save profile. " + e.InnerException, "Save Profile", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("Could not save profile. " + e.Message, "Save Profile", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
             }
             if (confirm)
                 MessageBox.Show("Profile saved.", "Save Profile", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -730,7 +737,6 @@ namespace DalvoTec
 
         private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            profileNeedsSaving = false;
             RaldeLor.saveNewConfig name = new RaldeLor.saveNewConfig();
 
             if (name.ShowDialog() == DialogResult.OK)

@@ -170,6 +170,7 @@ namespace DalvoTec
         Int32 magSamples = 0;
         Int32 magSamplesHWM;
         double radius = 0;
+        int radiusSamples = 0;
         double minMagX;
         double minMagY;
         double minMagZ;

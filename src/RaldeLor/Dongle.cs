@@ -458,6 +458,9 @@ namespace RaldeLor
                 }
                 if (_device != null)
                 {
+                    // A reconnect releases the stream of the earlier connection first.
+                    if (_stream != null)
+                        _stream.Close();
                     try
                     {
                         // Any exception from TryOpen is treated the same as a false return, so
@@ -470,7 +473,8 @@ namespace RaldeLor
                     }
                     if (bRet)
                     {
-                        _stream.ReadTimeout = CMD_CARRIER_ON;
+                        // In milliseconds: a joystick read gives up within one 16 ms joystick tick.
+                        _stream.ReadTimeout = 10;
 
                         // Detailed info of joystick device
                         System.Console.WriteLine("max feat rep len " + _device.MaxFeatureReportLength);

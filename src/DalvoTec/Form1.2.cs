@@ -678,7 +678,6 @@ namespace DalvoTec
                     cbStartMin.Checked = true;
                 }
 
-                key.Close();
                 rkCurrentUser.Close();
             }
             catch (Exception)

@@ -353,7 +353,7 @@ namespace DalvoTec
         private void startMagCal()
         {
             logMessage("Sending Command Full Data Out");
-            dongle.setCommandReport(12, 0);
+            dongle.setCommandReport(Dongle.CMD_FULL_DATA_OUT, 0);
 
             magSamples = 0;
             magSamplesHWM = 0;
@@ -411,7 +411,7 @@ namespace DalvoTec
 
         private void sendRecenter()
         {
-            dongle.setCommandReport(1, 0);
+            dongle.setCommandReport(Dongle.CMD_RECENTER, 0);
             getCentre = true;
 
         }
@@ -419,7 +419,7 @@ namespace DalvoTec
         private void sendDataOn()
         {
 
-            dongle.setCommandReport(15, 0);
+            dongle.setCommandReport(Dongle.CMD_OUTPUT_ON, 0);
             Invoke((MethodInvoker)delegate
             {
                 tbMonitor.BackColor = System.Drawing.Color.DarkGreen;
@@ -431,7 +431,7 @@ namespace DalvoTec
 
         private void sendDataOff()
         {
-            dongle.setCommandReport(14, 0);
+            dongle.setCommandReport(Dongle.CMD_OUTPUT_OFF, 0);
             yaw = pitch = roll = (float)PI;
             Invoke((MethodInvoker)delegate
             {
@@ -458,9 +458,9 @@ namespace DalvoTec
             fCalBias.StartPosition = FormStartPosition.CenterParent;
             logMessage("Sending Command AUTO BIAS");
             if (wizState != wizardState.COMPLETE && wizState != wizardState.INIT && majVersion >= 2 || cbForceAccelBias.Checked)
-                dongle.setCommandReport(9, 0);
+                dongle.setCommandReport(Dongle.CMD_FULL_BIAS, 0);
             else
-                dongle.setCommandReport(2, 0);
+                dongle.setCommandReport(Dongle.CMD_AUTO_BIAS, 0);
             fCalBias.StartPosition = FormStartPosition.CenterParent;
 
             fCalBias.ShowDialog();
@@ -589,7 +589,7 @@ namespace DalvoTec
         private void btGetConfig_Click(object sender, EventArgs e)
         {
             logMessage("Sending Command GET CONFIG (c)");
-            dongle.setCommandReport(3, 0);
+            dongle.setCommandReport(Dongle.CMD_GET_CONFIG, 0);
         }
 
 
@@ -692,7 +692,7 @@ namespace DalvoTec
         private void btBOOT_Click(object sender, EventArgs e)
         {
             logMessage("Sending Command JUMP TO BOOTLOADER");
-            dongle.setCommandReport(99, 0);
+            dongle.setCommandReport(Dongle.CMD_REBOOT, 0);
             Thread.Sleep(250);
             rePair();
 
@@ -705,7 +705,7 @@ namespace DalvoTec
             cbOrientMagAvailable.Checked = false;
             cbRawMagAvailable.Checked = false;
             cbChanDataAvailable.Checked = false;
-            dongle.setCommandReport(6, 0);
+            dongle.setCommandReport(Dongle.CMD_SCAN_CHANNELS, 0);
         }
 
 
@@ -846,7 +846,7 @@ namespace DalvoTec
                         f.ShowDialog();
                     }
                     logMessage("Sending Command JUMP TO BOOTLOADER");
-                    dongle.setCommandReport(99, 0);
+                    dongle.setCommandReport(Dongle.CMD_REBOOT, 0);
                     Thread.Sleep(300);
                     w.StartPosition = FormStartPosition.CenterParent;
                     w.Show();
@@ -873,7 +873,7 @@ namespace DalvoTec
                         data1[i] = data1[i + 8192];
                     }
                     logMessage("Sending Command JUMP TO BOOTLOADER");
-                    dongle.setCommandReport(99, 0);
+                    dongle.setCommandReport(Dongle.CMD_REBOOT, 0);
                     w.TopMost = true;
                     w.StartPosition = FormStartPosition.CenterParent;
                     w.Show();

@@ -1,4 +1,5 @@
 using System;
+using RaldeLor;
 using System.Threading;
 using System.Windows.Forms;
 using System.Drawing;
@@ -100,7 +101,7 @@ namespace DalvoTec
                     if (antiSpam == 0)
                     {
                         logMessage("Sending Command GET CONFIG (b)");
-                        dongle.setCommandReport(3, (byte)0);
+                        dongle.setCommandReport(Dongle.CMD_GET_CONFIG, 0);
                         antiSpam = 100;
                     }
                     else antiSpam--;
@@ -233,7 +234,7 @@ namespace DalvoTec
 									if (wizState != wizardState.COMPLETE)
                                     {
                                         logMessage("Sending Command Full Data Out");
-                                        dongle.setCommandReport(12, 0);
+                                        dongle.setCommandReport(Dongle.CMD_FULL_DATA_OUT, 0);
                                     }
                                 }
 								setWizardWelcome();
@@ -677,7 +678,7 @@ namespace DalvoTec
             wizState = wizardState.WELCOME;
 
             logMessage("Sending Command Full Data Out");
-            dongle.setCommandReport(12, 0);
+            dongle.setCommandReport(Dongle.CMD_FULL_DATA_OUT, 0);
 
         }
 
@@ -797,7 +798,7 @@ namespace DalvoTec
             logMessage("Sending Command Min Data Out");
             // Command 13 asks for minimum data output, the counterpart of the full output (command
             // 12) requested for calibration.
-            dongle.setCommandReport(13, 0);
+            dongle.setCommandReport(Dongle.CMD_MIN_DATA_OUT, 0);
 		}
 	}
 }

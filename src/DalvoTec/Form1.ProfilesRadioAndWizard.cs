@@ -1,4 +1,5 @@
 using System;
+using RaldeLor;
 using System.Linq;
 using System.Windows.Forms;
 using HidSharp;
@@ -98,14 +99,13 @@ namespace DalvoTec
         {
             if (cbFDO.Checked)
             {
-                // Command 12 is full data out and 13 is minimum data out.
                 logMessage("Sending Command Full Data Out");
-                dongle.setCommandReport(12, 0);
+                dongle.setCommandReport(Dongle.CMD_FULL_DATA_OUT, 0);
             }
             else
             {
                 logMessage("Sending Command Min Data Out");
-                dongle.setCommandReport(13, 0);
+                dongle.setCommandReport(Dongle.CMD_MIN_DATA_OUT, 0);
             }
         }
 
@@ -136,7 +136,7 @@ namespace DalvoTec
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
             pbRFScan.Enabled = true;
             pbRFScan.Value = 0;
-            dongle.setCommandReport(6, 0);
+            dongle.setCommandReport(Dongle.CMD_SCAN_CHANNELS, 0);
             // 100 steps of 50 ms block the UI thread for about 5 s while the receiver scans.
             for (int n =0;n < 100;n++)
             {
@@ -199,7 +199,7 @@ namespace DalvoTec
             cbOrientMagAvailable.Checked = false;
             cbRawMagAvailable.Checked = false;
             cbChanDataAvailable.Checked = false;
-            dongle.setCommandReport(20, 0);
+            dongle.setCommandReport(Dongle.CMD_REBIND, 0);
         }
 
         private void checkForUpdatesToolStripMenuItem_Click(object sender, EventArgs e)
@@ -424,7 +424,7 @@ namespace DalvoTec
             // DEGAUSS goes out five times, 50 ms apart.
             for (int n = 0; n < 5; n++)
             {
-                dongle.setCommandReport(16, 0);
+                dongle.setCommandReport(Dongle.CMD_DEGAUSS, 0);
                 System.Threading.Thread.Sleep(50);
             }
         }
@@ -435,7 +435,7 @@ namespace DalvoTec
             {
                 // The channel byte is (index + 1) * 3, so index 0 sends 3 and index 4 sends 15;
                 // above index 84 the byte cast wraps, with 85 giving 2.
-                dongle.setCommandReport(10, (byte)((cbRFChannel.SelectedIndex + 1) * 3));
+                dongle.setCommandReport(Dongle.CMD_CARRIER_ON, (byte)((cbRFChannel.SelectedIndex + 1) * 3));
             }
             else
             {
@@ -449,25 +449,25 @@ namespace DalvoTec
         {
             // Mode 23 and channel 24 are resent with 200 ms gaps before the 21/22 on/off command,
             // on every toggle.
-            dongle.setCommandReport(23, 0);
+            dongle.setCommandReport(Dongle.CMD_DONGLE_TXSTATE, 0);
             System.Threading.Thread.Sleep(200);
             // Channel byte as elsewhere: (index + 1) * 3, e.g. index 2 sends 9.
-            dongle.setCommandReport(24, (byte)((cbRFChannel.SelectedIndex + 1) * 3));
+            dongle.setCommandReport(Dongle.CMD_DONGLE_CHANNEL, (byte)((cbRFChannel.SelectedIndex + 1) * 3));
             System.Threading.Thread.Sleep(200);
             if (cbTXOnDongle.Checked)
             {
-                dongle.setCommandReport(21, (byte)((cbRFChannel.SelectedIndex + 1) * 3));
+                dongle.setCommandReport(Dongle.CMD_DONGLE_CARRIER_ON, (byte)((cbRFChannel.SelectedIndex + 1) * 3));
             }
             else
             {
-                dongle.setCommandReport(22, 0);
+                dongle.setCommandReport(Dongle.CMD_DONGLE_CARRIER_OFF, 0);
             }
         }
 
         private void btTXOFF_Click(object sender, EventArgs e)
         {
             logMessage("Sending Command TXState -> Off");
-            dongle.setCommandReport(17, 0);
+            dongle.setCommandReport(Dongle.CMD_TXSTATE, 0);
         }
 
         private void button1_Click_2(object sender, EventArgs e)
@@ -475,18 +475,18 @@ namespace DalvoTec
             logMessage("Sending Command TXState -> " + cbObraDorTXMode.SelectedIndex);
             // Index 0 sends the same byte as TX Off; with no selection the index of -1 casts to
             // 255.
-            dongle.setCommandReport(17, (byte)cbObraDorTXMode.SelectedIndex);
+            dongle.setCommandReport(Dongle.CMD_TXSTATE, (byte)cbObraDorTXMode.SelectedIndex);
         }
 
         private void btApplyDongleTXMode_Click(object sender, EventArgs e)
         {
             logMessage("Sending Command Dongle TXState -> " + cbDongleTXMode.SelectedIndex);
             // The order is 22, then mode 23, then channel 24, with 200 ms between each command.
-            dongle.setCommandReport(22, 0);
+            dongle.setCommandReport(Dongle.CMD_DONGLE_CARRIER_OFF, 0);
             System.Threading.Thread.Sleep(200);
-            dongle.setCommandReport(23, (byte)cbDongleTXMode.SelectedIndex);
+            dongle.setCommandReport(Dongle.CMD_DONGLE_TXSTATE, (byte)cbDongleTXMode.SelectedIndex);
             System.Threading.Thread.Sleep(200);
-            dongle.setCommandReport(24, (byte)((cbRFChannel.SelectedIndex + 1) * 3));
+            dongle.setCommandReport(Dongle.CMD_DONGLE_CHANNEL, (byte)((cbRFChannel.SelectedIndex + 1) * 3));
         }
 
         private void cbUnlockScaling_CheckedChanged_1(object sender, EventArgs e)
@@ -512,7 +512,7 @@ namespace DalvoTec
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
             pbRFScan.Enabled = true;
             pbRFScan.Value = 0;
-            dongle.setCommandReport(6, 0);
+            dongle.setCommandReport(Dongle.CMD_SCAN_CHANNELS, 0);
             // Blocks the UI thread for about 5 s (100 x 50 ms) while the scan runs.
             for (int n = 0; n < 100; n++)
             {
@@ -596,7 +596,7 @@ namespace DalvoTec
         {
 
             logMessage("Sending Command JUMP TO BOOTLOADER");
-            dongle.setCommandReport(99, 0);
+            dongle.setCommandReport(Dongle.CMD_REBOOT, 0);
             // Waits 5 s on the UI thread after command 99 before flashing starts.
             System.Threading.Thread.Sleep(5000);
 
@@ -816,7 +816,7 @@ namespace DalvoTec
                     logMessage("Sending Command Full Data Out");
                     // Full data output stays on through the wizard until the INFO step sends
                     // command 13.
-                    dongle.setCommandReport(12, 0);
+                    dongle.setCommandReport(Dongle.CMD_FULL_DATA_OUT, 0);
                     setWizMount();
                 }
             }
@@ -892,7 +892,7 @@ namespace DalvoTec
                 btResetView.PerformClick();
                 Thread.Sleep(100);
                 logMessage("Sending Command Min Data Out");
-                dongle.setCommandReport(13, 0);
+                dongle.setCommandReport(Dongle.CMD_MIN_DATA_OUT, 0);
             }
         }
 

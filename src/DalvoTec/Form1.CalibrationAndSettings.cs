@@ -307,29 +307,29 @@ namespace DalvoTec
             short[] rotMagData = new short[9];
             short[] rawMagData = new short[9];
 
-            rotMagData[0] = (short)(calMag[0, 0] * 16384.0);
-            rotMagData[1] = (short)(calMag[0, 1] * 16384.0);
-            rotMagData[2] = (short)(calMag[0, 2] * 16384.0);
+            rotMagData[0] = (short)(calMag[0, 0] * HMCSCALEFACTOR2);
+            rotMagData[1] = (short)(calMag[0, 1] * HMCSCALEFACTOR2);
+            rotMagData[2] = (short)(calMag[0, 2] * HMCSCALEFACTOR2);
 
-            rotMagData[3] = (short)(calMag[1, 0] * 16384.0);
-            rotMagData[4] = (short)(calMag[1, 1] * 16384.0);
-            rotMagData[5] = (short)(calMag[1, 2] * 16384.0);
+            rotMagData[3] = (short)(calMag[1, 0] * HMCSCALEFACTOR2);
+            rotMagData[4] = (short)(calMag[1, 1] * HMCSCALEFACTOR2);
+            rotMagData[5] = (short)(calMag[1, 2] * HMCSCALEFACTOR2);
 
-            rotMagData[6] = (short)(calMag[2, 0] * 16384.0);
-            rotMagData[7] = (short)(calMag[2, 1] * 16384.0);
-            rotMagData[8] = (short)(calMag[2, 2] * 16384.0);
+            rotMagData[6] = (short)(calMag[2, 0] * HMCSCALEFACTOR2);
+            rotMagData[7] = (short)(calMag[2, 1] * HMCSCALEFACTOR2);
+            rotMagData[8] = (short)(calMag[2, 2] * HMCSCALEFACTOR2);
 
-            rawMagData[0] = (short)(rawMagCalibMatrix[0, 0] * 16384.0);
-            rawMagData[1] = (short)(rawMagCalibMatrix[0, 1] * 16384.0);
-            rawMagData[2] = (short)(rawMagCalibMatrix[0, 2] * 16384.0);
+            rawMagData[0] = (short)(rawMagCalibMatrix[0, 0] * HMCSCALEFACTOR2);
+            rawMagData[1] = (short)(rawMagCalibMatrix[0, 1] * HMCSCALEFACTOR2);
+            rawMagData[2] = (short)(rawMagCalibMatrix[0, 2] * HMCSCALEFACTOR2);
 
-            rawMagData[3] = (short)(rawMagCalibMatrix[1, 0] * 16384.0);
-            rawMagData[4] = (short)(rawMagCalibMatrix[1, 1] * 16384.0);
-            rawMagData[5] = (short)(rawMagCalibMatrix[1, 2] * 16384.0);
+            rawMagData[3] = (short)(rawMagCalibMatrix[1, 0] * HMCSCALEFACTOR2);
+            rawMagData[4] = (short)(rawMagCalibMatrix[1, 1] * HMCSCALEFACTOR2);
+            rawMagData[5] = (short)(rawMagCalibMatrix[1, 2] * HMCSCALEFACTOR2);
 
-            rawMagData[6] = (short)(rawMagCalibMatrix[2, 0] * 16384.0);
-            rawMagData[7] = (short)(rawMagCalibMatrix[2, 1] * 16384.0);
-            rawMagData[8] = (short)(rawMagCalibMatrix[2, 2] * 16384.0);
+            rawMagData[6] = (short)(rawMagCalibMatrix[2, 0] * HMCSCALEFACTOR2);
+            rawMagData[7] = (short)(rawMagCalibMatrix[2, 1] * HMCSCALEFACTOR2);
+            rawMagData[8] = (short)(rawMagCalibMatrix[2, 2] * HMCSCALEFACTOR2);
 
             for (int i = 0; i < 3; i++)
             {

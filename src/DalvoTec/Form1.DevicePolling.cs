@@ -603,17 +603,15 @@ namespace DalvoTec
                                     magOffsets[0] = dongle.magReport.magOffsets[0] / HMCSCALEFACTOR;
                                     magOffsets[1] = dongle.magReport.magOffsets[1] / HMCSCALEFACTOR;
                                     magOffsets[2] = dongle.magReport.magOffsets[2] / HMCSCALEFACTOR;
-                                    // The matrix kept for calculation divides by 16384, while the
-                                    // displayed copy above uses HMCSCALEFACTOR2.
-                                    rawMagCalibMatrix[0, 0] = dongle.magReport.magRawMatrix[0] / 16384D;
-                                    rawMagCalibMatrix[0, 1] = dongle.magReport.magRawMatrix[1] / 16384D;
-                                    rawMagCalibMatrix[0, 2] = dongle.magReport.magRawMatrix[2] / 16384D;
-                                    rawMagCalibMatrix[1, 0] = dongle.magReport.magRawMatrix[3] / 16384D;
-                                    rawMagCalibMatrix[1, 1] = dongle.magReport.magRawMatrix[4] / 16384D;
-                                    rawMagCalibMatrix[1, 2] = dongle.magReport.magRawMatrix[5] / 16384D;
-                                    rawMagCalibMatrix[2, 0] = dongle.magReport.magRawMatrix[6] / 16384D;
-                                    rawMagCalibMatrix[2, 1] = dongle.magReport.magRawMatrix[7] / 16384D;
-                                    rawMagCalibMatrix[2, 2] = dongle.magReport.magRawMatrix[8] / 16384D;
+                                    rawMagCalibMatrix[0, 0] = dongle.magReport.magRawMatrix[0] / HMCSCALEFACTOR2;
+                                    rawMagCalibMatrix[0, 1] = dongle.magReport.magRawMatrix[1] / HMCSCALEFACTOR2;
+                                    rawMagCalibMatrix[0, 2] = dongle.magReport.magRawMatrix[2] / HMCSCALEFACTOR2;
+                                    rawMagCalibMatrix[1, 0] = dongle.magReport.magRawMatrix[3] / HMCSCALEFACTOR2;
+                                    rawMagCalibMatrix[1, 1] = dongle.magReport.magRawMatrix[4] / HMCSCALEFACTOR2;
+                                    rawMagCalibMatrix[1, 2] = dongle.magReport.magRawMatrix[5] / HMCSCALEFACTOR2;
+                                    rawMagCalibMatrix[2, 0] = dongle.magReport.magRawMatrix[6] / HMCSCALEFACTOR2;
+                                    rawMagCalibMatrix[2, 1] = dongle.magReport.magRawMatrix[7] / HMCSCALEFACTOR2;
+                                    rawMagCalibMatrix[2, 2] = dongle.magReport.magRawMatrix[8] / HMCSCALEFACTOR2;
                                     magDataValid = true;
                                     if (calComplete)
                                     {

@@ -100,25 +100,25 @@ namespace DalvoTec
         int[] rfHist = new int[20];
 
         // HISTORY AND DEBUG STUFF
-        private Vector3D[] magPoints = new Vector3D[2000];
-        private Vector3D[] magPointsCal = new Vector3D[2000];
-        private Vector3D[] dmpPoints = new Vector3D[2000];
-        private float[] magHeadings = new float[2000];
+        private Vector3D[] magPoints = new Vector3D[maxmagsamples];
+        private Vector3D[] magPointsCal = new Vector3D[maxmagsamples];
+        private Vector3D[] dmpPoints = new Vector3D[maxmagsamples];
+        private float[] magHeadings = new float[maxmagsamples];
         private float[] magHeadingSTD = new float[200];
 
-        private double[] motions = new double[2000];
-        private Vector3D[] accels = new Vector3D[2000];
+        private double[] motions = new double[maxmagsamples];
+        private Vector3D[] accels = new Vector3D[maxmagsamples];
 
         WebClient client = new WebClient();
 
-        private Point[] tempHist = new Point[315];
-        private Point[] tDeltaHist = new Point[315];
-        private Point[] yawHist = new Point[315];
-        private Point[] yawDriftHist = new Point[315];
-        private Point[] pitchHist = new Point[315];
-        private Point[] gyroXHist = new Point[315];
-        private Point[] gyroYHist = new Point[315];
-        private Point[] gyroZHist = new Point[315];
+        private Point[] tempHist = new Point[historyLength];
+        private Point[] tDeltaHist = new Point[historyLength];
+        private Point[] yawHist = new Point[historyLength];
+        private Point[] yawDriftHist = new Point[historyLength];
+        private Point[] pitchHist = new Point[historyLength];
+        private Point[] gyroXHist = new Point[historyLength];
+        private Point[] gyroYHist = new Point[historyLength];
+        private Point[] gyroZHist = new Point[historyLength];
 
         Pen whitePen = new Pen(Color.White);
         Pen redPen = new Pen(Color.Red);
@@ -127,7 +127,7 @@ namespace DalvoTec
         Pen yellowPen = new Pen(Color.Yellow);
 
        
-        TextBox[] rfTextBoxes = new TextBox[27];
+        TextBox[] rfTextBoxes = new TextBox[MAX_CHANNEL];
 
         private bool duringStartup = true;
 
@@ -234,7 +234,7 @@ namespace DalvoTec
             pbMag.Hide();
             pbMag.Enabled = false;
 
-            for (int i = 0; i < hs; i++)
+            for (int i = 0; i < historyLength; i++)
             {
                 yawDriftHist[i].X = yawHist[i].X = pitchHist[i].X = tempHist[i].X = tDeltaHist[i].X = i;
                 tempHist[i].Y = 36;

@@ -158,7 +158,7 @@ namespace DalvoTec
         Boolean expScaleMode;
 
         
-        const int hs = 315;
+        const int historyLength = 315;
         int antiSpam;
         /// <summary>
         /// Constructed but not started; its elapsed time reads zero until Start is called.

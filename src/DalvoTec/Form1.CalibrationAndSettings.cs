@@ -60,7 +60,7 @@ namespace DalvoTec
 
                 rmsTemp = 0;
 
-                double denom = Sqrt(A * A + B * B + C * C); ;
+                double denom = Sqrt(A * A + B * B + C * C);
 
                 for (i = 0; i < magSamplesHWM; i++)
                 {
@@ -780,7 +780,7 @@ namespace DalvoTec
         private void tbSmoothing_TextChanged(object sender, EventArgs e)
         {
             outputLPF = (int)((NumericUpDown)sender).Value;
-            sliderSmoothing.Value = minmax((int)outputLPF, sliderSmoothing);
+            sliderSmoothing.Value = minmax(outputLPF, sliderSmoothing);
             enableSave(true);
         }
 
@@ -853,7 +853,7 @@ namespace DalvoTec
                     w.Refresh();
                     Stopwatch sw = new Stopwatch();
                     sw.Start();
-                    ret = fn.flashNative(data1, (int)(binString.Length / 2));
+                    ret = fn.flashNative(data1, binString.Length / 2);
                     sw.Stop();
                     w.setLabel("EDTracker Restarting. Please Wait");
                     w.Show();
@@ -867,7 +867,7 @@ namespace DalvoTec
                 {
                     int ret;
                     byte[] data1 = Intel.IntelHexUtils.extractRawData(result);
-                    for (int i = 0; i < (int)(binString.Length / 2); i++)
+                    for (int i = 0; i < binString.Length / 2; i++)
                     {
 
                         data1[i] = data1[i + 8192];
@@ -881,7 +881,7 @@ namespace DalvoTec
                     Thread.Sleep(2500);
                     Stopwatch sw = new Stopwatch();
                     sw.Start();
-                    ret = fn.flashSAMBA(data1, (int)(binString.Length / 2));
+                    ret = fn.flashSAMBA(data1, binString.Length / 2);
                     sw.Stop();
                     w.setLabel("EDTracker Restarting. Please Wait");
                     w.Refresh();

@@ -10,7 +10,6 @@ using System.Globalization;
 using System.Reflection;
 using MathNet.Numerics.LinearAlgebra;
 using System.Windows.Media.Media3D;
-using DalvoTec;
 
 namespace DalvoTec
 {
@@ -216,8 +215,8 @@ namespace DalvoTec
                                     // Version byte layout: bit 7 is beta, bits 4 to 6 are the
                                     // major version and bits 0 to 3 the minor. For example, 0x92
                                     // gives 1.2 Beta.
-                                    majVersion = (byte)((dongle.configReport.version & 0x70) >> 4);
-                                    minVersion = (byte)(dongle.configReport.version & 0x0F);
+                                    majVersion = (dongle.configReport.version & 0x70) >> 4;
+                                    minVersion = dongle.configReport.version & 0x0F;
                                     bool beta = (dongle.configReport.version & 0x80) != 0;
 
                                     tbProdVersion.Text = majVersion.ToString("0") + "." + minVersion.ToString("0");
@@ -252,11 +251,8 @@ namespace DalvoTec
                     }
 
                     rfCount = dongle.auxReport.rfCount;
-                    UInt16 sidchange = dongle.auxReport.rfCount;
                     tbRFMessageRate.Text = ((UInt16)rfCount).ToString();
                     tbSessionID.Text = dongle.auxReport.sessionID.ToString();
-                    UInt16 sidnow = dongle.auxReport.sessionID;
-                    UInt16 bat = (UInt16)(dongle.auxReport.chargeStatus & 0xFF);
 					
 					// Bit 0 of chargeStatus clear means the battery is charging.
 					if ((dongle.auxReport.chargeStatus & 0x01) == 0)
@@ -285,7 +281,7 @@ namespace DalvoTec
 					// On a wired device the voltage field carries an angle in 1/182-degree units,
 					// wrapped into -180..+180. For example, a raw 32768 gives 180.04 and is shown
 					// as -179.96.
-					double packing = (((float)(dongle.auxReport.voltage))/(182D));					
+					double packing = dongle.auxReport.voltage / 182D;					
                     if (packing > 180) packing -= 360;
 					if (dongle.wired)
 						tbVoltage.Text = packing.ToString("+0.00;-0.00");
@@ -346,9 +342,9 @@ namespace DalvoTec
 					magPointsCal[magSamples].Y = dongle.auxReport.gyro[1];
 					magPointsCal[magSamples].Z = dongle.auxReport.gyro[2];
 
-					dmpPoints[magSamples].X = ((double)dongle.auxReport.accel[0])/16384D;
-						dmpPoints[magSamples].Y = ((double)dongle.auxReport.accel[1]) / 16384D;
-						dmpPoints[magSamples].Z = ((double)dongle.auxReport.accel[2]) / 16384D;
+					dmpPoints[magSamples].X = dongle.auxReport.accel[0] / 16384D;
+						dmpPoints[magSamples].Y = dongle.auxReport.accel[1] / 16384D;
+						dmpPoints[magSamples].Z = dongle.auxReport.accel[2] / 16384D;
 
 						this.tbRawMagX.Text = dongle.auxReport.magRaw[0].ToString("0");
 						this.tbRawMagY.Text = dongle.auxReport.magRaw[1].ToString("0");
@@ -474,8 +470,8 @@ namespace DalvoTec
                             Console.WriteLine("got config!");
 
                             logMessage("Received Config Feature Report");
-                            majVersion = (byte)((dongle.configReport.version & 0x70) >> 4);
-                            minVersion = (byte)(dongle.configReport.version & 0x0F);
+                            majVersion = (dongle.configReport.version & 0x70) >> 4;
+                            minVersion = dongle.configReport.version & 0x0F;
                             bool beta = (dongle.configReport.version & 0x80) != 0;
 
                             tbProdVersion.Text = majVersion.ToString("0") + "." + minVersion.ToString("0");
@@ -566,7 +562,7 @@ namespace DalvoTec
                             if (dongle.getChannelFeatureReport())
                             {
                                 logMessage("EDTracker Found on channel "+ (dongle.channelReport.RFChannel/3));
-							setMyState(DalvoTec.Form1.myStateType.EDTRACKER_FOUND);
+							setMyState(myStateType.EDTRACKER_FOUND);
                             }
                         if (dongle.channelReport.RFChannel / 3 < cbRFChannel.MaxDropDownItems)
                                 cbRFChannel.SelectedIndex = dongle.channelReport.RFChannel / 3 - 1;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using HidSharp;
 using System.Xml;
-using System.Linq;
 using System.Xml.Linq;
 using System.IO;
 using System.Diagnostics;
@@ -26,7 +25,7 @@ namespace DalvoTec
             {
                 doc.Load(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\EDTracker\profiles\" + profile);
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 MessageBox.Show("Cannot find a saved profile called " + profile, "Loading Profile", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;

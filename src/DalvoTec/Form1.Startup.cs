@@ -10,7 +10,6 @@ using System.Reflection;
 using RaldeLor;
 using MathNet.Numerics.LinearAlgebra;
 using MathNet.Numerics.LinearAlgebra.Double;
-using System.Linq;
 using System.Windows.Media;
 using System.Windows.Media.Media3D;
 
@@ -528,7 +527,7 @@ namespace DalvoTec
 
                 lastProfile = key.GetValue("LASTPROFILE").ToString();
                 useJoy = (int)key.GetValue("USEHOTJOY");
-                string guidString = key.GetValue("HOTJOYGUID").ToString(); ;
+                string guidString = key.GetValue("HOTJOYGUID").ToString();
 
 
                 hkDeviceName = key.GetValue("HKDEVICENAME").ToString();
@@ -585,7 +584,7 @@ namespace DalvoTec
                 hotToggleMod = (int)key.GetValue("HOTKEYMODTOG");
 
                 useToggleJoy = (int)key.GetValue("USEHOTJOYTOG");
-                guidString = key.GetValue("HOTJOYGUIDTOG").ToString(); ;
+                guidString = key.GetValue("HOTJOYGUIDTOG").ToString();
 
 
                 hkToggleDeviceName = key.GetValue("HKDEVICENAMETOG").ToString();
@@ -825,7 +824,7 @@ namespace DalvoTec
 
         public static void BeginControlUpdate(Control control)
         {
-            Message msgSuspendUpdate = Message.Create(control.Handle, (int)WM_SETREDRAW, IntPtr.Zero,
+            Message msgSuspendUpdate = Message.Create(control.Handle, WM_SETREDRAW, IntPtr.Zero,
                                                   IntPtr.Zero);
 
             NativeWindow window = NativeWindow.FromHandle(control.Handle);
@@ -836,7 +835,7 @@ namespace DalvoTec
         {
             // Create a C "true" boolean as an IntPtr
             IntPtr wparam = new IntPtr(1);
-            Message msgResumeUpdate = Message.Create(control.Handle, (int)WM_SETREDRAW, wparam,
+            Message msgResumeUpdate = Message.Create(control.Handle, WM_SETREDRAW, wparam,
                                                      IntPtr.Zero);
 
             NativeWindow window = NativeWindow.FromHandle(control.Handle);

@@ -467,7 +467,7 @@ namespace RaldeLor
                         // bRet alone says whether _stream is usable.
                         bRet = _device.TryOpen(out _stream);
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                         bRet = false;
                     }
@@ -507,7 +507,7 @@ namespace RaldeLor
                 }
                 return bRet;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 
                 return false;
@@ -617,7 +617,7 @@ namespace RaldeLor
                 _stream.Read(repBuff);
                 joystickReport = ByteArrayToJoy(repBuff);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return false;
             }
@@ -634,7 +634,7 @@ namespace RaldeLor
                 // must already be MAG_CALIBRATION_REPORT_ID, which Initialise sets.
                 _stream.SetFeature(StructureToByteArray(magReport));
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return false;
             }
@@ -651,7 +651,7 @@ namespace RaldeLor
                 // included. Fill it in, or fetch it, before calling.
                 _stream.SetFeature(StructureToByteArray(configReport));
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return false;
             }
@@ -672,7 +672,7 @@ namespace RaldeLor
             {
                 _stream.SetFeature(featBuff);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return false;
             }

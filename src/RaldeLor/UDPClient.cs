@@ -65,7 +65,7 @@ namespace RaldeLor
             Console.WriteLine("Connect to localhost:5550...");
             // UDP Connect only sets the default destination, so this succeeds even when nothing
             // listens on port 4242.
-            ftni_connection.Connect("localhost", (int)(4242));
+            ftni_connection.Connect("localhost", 4242);
             Console.WriteLine("connected!");
             _px = _py = _pz = 0;
         }

@@ -392,7 +392,7 @@ namespace DalvoTec
             udSmoothing.Text = sliderSmoothing.Value.ToString();
         }
 
-        private void tabPage2_Enter(object sender, EventArgs e)
+        private void tpMagnetometer_Enter(object sender, EventArgs e)
         {
             magCloud2.Show();
         }

@@ -20,7 +20,7 @@ namespace DalvoTec
         /// Runs on every poll tick and is the only place the device is connected, read and shown,
         /// so each pass has to leave the form ready for the next.
         /// </summary>
-        private void timer1_Tick(object sender, EventArgs e)
+        private void dTimer_Tick(object sender, EventArgs e)
         {
             if (closeForm)
             {
@@ -424,7 +424,7 @@ namespace DalvoTec
 							// doSaveMagCal resets magSamplesHWM and magSamples to 0, so these
 							// steps run only once per calibration.
 							doSaveMagCal();
-                            setImageByOrietation(cbWizOrientation.SelectedIndex - 1);
+                            setImageByOrientation(cbWizOrientation.SelectedIndex - 1);
 							tbWizard.Text = @"Please place the headset on your head, look forwards and then Press NEXT.";
 
 							pbCount2.Enabled = false;
@@ -769,9 +769,9 @@ namespace DalvoTec
 			// Index 0 is the Standard fit (KISS) and any other index is the Alt fit. Both read
 			// magSamplesHWM, so they must run before it is reset below.
 			if (cbMagCalMethod.SelectedIndex != 0)
-                magCloud2.doItToIt(magPoints, magSamplesHWM, magOffsets, rawMagCalibMatrix);
+                magCloud2.fitEllipsoid(magPoints, magSamplesHWM, magOffsets, rawMagCalibMatrix);
             else
-                magCloud2.doItToItKISS(magPoints, magSamplesHWM, magOffsets, rawMagCalibMatrix);
+                magCloud2.fitMinMax(magPoints, magSamplesHWM, magOffsets, rawMagCalibMatrix);
 
 			magDataValid = true;
             sendMagCal();

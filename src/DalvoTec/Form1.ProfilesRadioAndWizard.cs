@@ -924,7 +924,7 @@ namespace DalvoTec
 
              
     
-        private void setImageByOrietation(int o) {
+        private void setImageByOrientation(int o) {
             errorProvider2.Clear();
             switch (o)
             {
@@ -973,7 +973,7 @@ namespace DalvoTec
                 btWizNext.Enabled = true;
                 // The device orientation is the wizard index minus one, because entry 0 only
                 // prompts for a choice and keeps NEXT disabled.
-                setImageByOrietation(cbWizOrientation.SelectedIndex - 1);
+                setImageByOrientation(cbWizOrientation.SelectedIndex - 1);
             }
             else
                 btWizNext.Enabled = false;

@@ -200,7 +200,7 @@ namespace DalvoTec
             buffPanel2.Size = new System.Drawing.Size(350, 30);
             gbRadio.Controls.Add(buffPanel2);
 
-            tpMagnetometer.Enter += new EventHandler(tabPage2_Enter);
+            tpMagnetometer.Enter += new EventHandler(tpMagnetometer_Enter);
             tabPage1.Enter += new EventHandler(tabPage1_Enter);
 
             gbConfig.Enabled = false;
@@ -277,10 +277,10 @@ namespace DalvoTec
                 Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\EDTracker\profiles");
                 fileEntries = Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\EDTracker\profiles", "*.prf");
             }
-            MenuItem devider = new MenuItem();
-            devider.Index = 1;
-            devider.Text = "-";
-            contextMenu1.MenuItems.Add(0, devider);
+            MenuItem divider = new MenuItem();
+            divider.Index = 1;
+            divider.Text = "-";
+            contextMenu1.MenuItems.Add(0, divider);
       
             foreach (string fileName in fileEntries)
             {
@@ -717,7 +717,7 @@ namespace DalvoTec
             // Create Timers
             dTimer = new System.Windows.Forms.Timer();
             dTimer.Stop();
-            dTimer.Tick += new EventHandler(timer1_Tick);
+            dTimer.Tick += new EventHandler(dTimer_Tick);
             dTimer.Interval = 500;
             dTimer.Start();
 

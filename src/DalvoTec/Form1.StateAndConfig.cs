@@ -78,7 +78,7 @@ namespace DalvoTec
         }
 
         /// <summary>
-        /// Writes the settings to the device: the inverse of the config read in timer1_Tick.
+        /// Writes the settings to the device: the inverse of the config read in dTimer_Tick.
         /// </summary>
         private void saveConfig()
         {

@@ -50,7 +50,7 @@ namespace DalvoTec
         /// Standard fit: the centre of each axis' min/max, and a diagonal matrix that scales each
         /// axis' half-range to the mean of the three.
         /// </summary>
-        public void doItToItKISS(Vector3D[] points, int count, float[] offsets, Matrix<double> matrix)
+        public void fitMinMax(Vector3D[] points, int count, float[] offsets, Matrix<double> matrix)
         {
             Vector<double> min = toVector(points[0]);
             Vector<double> max = min.Clone();
@@ -69,7 +69,7 @@ namespace DalvoTec
         /// Alt fit: the least-squares ellipsoid through the cloud. Its centre gives the offsets, and
         /// the symmetric matrix that maps it onto a sphere of the arithmetic mean of its radii.
         /// </summary>
-        public void doItToIt(Vector3D[] points, int count, float[] offsets, Matrix<double> matrix)
+        public void fitEllipsoid(Vector3D[] points, int count, float[] offsets, Matrix<double> matrix)
         {
             MatrixBuilder<double> M = Matrix<double>.Build;
 

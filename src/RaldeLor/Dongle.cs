@@ -334,7 +334,7 @@ namespace RaldeLor
             bool bRet = false;
             device = "";
             // The constructor truncates the file, so the log only ever shows the latest attempt.
-            // The ObraDor folder under AppData has to exist already, or this throws before the try
+            // The log folder under AppData has to exist already, or this throws before the try
             // block.
             StreamWriter log = new StreamWriter(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\EDTracker" + @"\HIDDevices.txt");
             try
